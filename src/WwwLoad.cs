@@ -33,8 +33,9 @@ public class WwwLoad : MonoBehaviour
     }
     IEnumerator LoadWWW(string Url)
     {
-        WWW w = new WWW(string.Format("https://cli.im/api/qrcode/code?text={0}", Url));//cli.im二维码生成站点
+        WWW w = new WWW(string.Format("https://cli.im/api/qrcode/code?text={0}", System.Uri.EscapeDataString(Url)));//cli.im二维码生成站点
         yield return w;
+        if (w.error != null || !w.text.Contains("<img src=")) yield break;
 
         print(w.text);
         // Skips the 9-character "<img src=" plus the three characters after it, and keeps the rest

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: only what src/WwwLoad.cs calls.
 using System.Collections;
 namespace UnityEngine.Networking { }
-namespace UnityEngine.UI { public class RawImage { public UnityEngine.Texture2D texture; } }
+namespace UnityEngine.UI { public class RawImage { public Texture2D texture; } }
 namespace UnityEngine
 {
     public class Texture2D { public byte[] bytes; }
@@ -19,7 +19,7 @@ namespace UnityEngine
         public Texture2D texture;
         public WWW(string url)
         {
-            // The one setting: cli.im is stubs/cli.im.cs here. A link with no scheme goes over http.
+            // cli.im is stubs/cli.im.cs; a link with no scheme goes over http.
             url = url.Replace("https://cli.im", "http://127.0.0.1:8090");
             try
             {

@@ -1,4 +1,4 @@
-// Stands in for the cli.im QR code site, on this machine.
+// Stand-in for the cli.im QR code site.
 #:sdk Microsoft.NET.Sdk.Web
 #:package QRCoder@1.8.1
 using QRCoder;
