@@ -55,8 +55,7 @@ public class WwwLoad : MonoBehaviour
         if (www.isDone && www.error == null)
         {
             print(www);
-            Texture2D tex = www.texture;
-            image.texture = tex;
+            image.texture = www.texture;
         }
     }
 
