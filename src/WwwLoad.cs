@@ -47,9 +47,9 @@ public class WwwLoad : MonoBehaviour
         print("-->" + result + "----<");
         StartCoroutine(downLoad(result));
     }
-    IEnumerator downLoad(string s)
+    IEnumerator downLoad(string url)
     {
-        WWW www = new WWW(s);
+        WWW www = new WWW(url);
         yield return www;
         // On error the image keeps its previous texture.
         if (www.isDone && www.error == null)
